@@ -1,0 +1,79 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Drag : MonoBehaviour
+{
+    private Ray ray;
+
+    private RaycastHit hit;
+
+    private bool selected = false;
+
+    private string mytag;
+
+    private Material originalMat;
+
+    private Material selectMat;
+
+    public float liftAmount = 0;
+
+    public Drag()
+    {
+    }
+
+    public virtual void Start()
+    {
+        // The tag is captured once here, so retagging the piece later will not change which clicks
+        // select it.
+        this.mytag = this.gameObject.tag;
+        this.selectMat = Resources.Load("Gray") as Material;
+        // Reading .material gives this renderer its own instance, which is restored on release.
+        this.originalMat = this.GetComponent<Renderer>().material;
+    }
+
+    public virtual void Update()
+    {
+        // While held, the piece follows the cursor's ray hit on x and z only; y is frozen and
+        // gravity is off so it glides at its lifted height.
+        if ((Input.GetMouseButton(0) && this.selected == true))
+        {
+            this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            if (Physics.Raycast(this.ray, out this.hit))
+            {
+                float temp = this.hit.point.x;
+                Vector3 temp1 = this.transform.position;
+                temp1.x = temp;
+                this.transform.position = temp1;
+                float temp2 = this.hit.point.z;
+                Vector3 temp3 = this.transform.position;
+                temp3.z = temp2;
+                this.transform.position = temp3;
+                ((Component)this).GetComponent<Rigidbody>().useGravity = false;
+                ((Component)this).GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
+            }
+        }
+        // Every piece with the same tag gets selected together, since the check compares tags, not
+        // the hit object.
+        if ((Input.GetMouseButtonDown(0) && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider.tag == mytag))
+        {
+            float temp4 = this.transform.position.y + this.liftAmount;
+            Vector3 temp5 = this.transform.position;
+            temp5.y = temp4;
+            this.transform.position = temp5;
+            ((Component)this).GetComponent<Rigidbody>().velocity = new Vector3(((float)(0)), ((float)(0)), ((float)(0)));
+            this.selected = true;
+            this.GetComponent<Renderer>().material = this.selectMat;
+        }
+        if ((Input.GetMouseButtonUp(0) == true && this.selected == true))
+        {
+            ((Component)this).GetComponent<Rigidbody>().useGravity = true;
+            ((Component)this).GetComponent<Rigidbody>().constraints = ((Component)this).GetComponent<Rigidbody>().constraints & ~RigidbodyConstraints.FreezePositionY;
+            this.selected = false;
+            this.GetComponent<Renderer>().material = this.originalMat;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
