@@ -23,8 +23,6 @@ public class Drag : MonoBehaviour
 
     public virtual void Start()
     {
-        // The tag is captured once here, so retagging the piece later will not change which clicks
-        // select it.
         this.mytag = this.gameObject.tag;
         this.selectMat = Resources.Load("Gray") as Material;
         // Reading .material gives this renderer its own instance, which is restored on release.
@@ -52,9 +50,7 @@ public class Drag : MonoBehaviour
                 ((Component)this).GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
             }
         }
-        // Every piece with the same tag gets selected together, since the check compares tags, not
-        // the hit object.
-        if ((Input.GetMouseButtonDown(0) && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider.tag == mytag))
+        if ((Input.GetMouseButtonDown(0) && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider.gameObject == this.gameObject))
         {
             float temp4 = this.transform.position.y + this.liftAmount;
             Vector3 temp5 = this.transform.position;

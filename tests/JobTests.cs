@@ -23,14 +23,14 @@ public class JobTests
     public void DragCarriesOnlyThePieceUnderTheCursor()
     {
         new GameObject().AddComponent<Collider>().transform.localScale = new Vector3(8, 1, 8);
-        Drag blue = Piece("Blue", 0), red = Piece("Red", 2);
+        Drag blue = Piece("Blue", 0), other = Piece("Blue", 2);
         var body = blue.GetComponent<Rigidbody>();
         void Frame(float x, float z, bool held, bool pressed, bool released)
         {
             Input.mousePosition = new Vector3(x, z, 0);
             (Input.held, Input.pressed, Input.released) = (held, pressed, released);
             blue.Update();
-            red.Update();
+            other.Update();
         }
 
         Frame(3, 3, true, true, false);
@@ -42,7 +42,7 @@ public class JobTests
         Frame(3, -2, false, false, true);
         Assert.Equal((true, RigidbodyConstraints.None), (body.useGravity, body.constraints));
         Assert.Equal("Blue", blue.GetComponent<Renderer>().material.name);
-        Assert.Equal(new Vector3(2, 1, 0), red.transform.position);
+        Assert.Equal(new Vector3(2, 1, 0), other.transform.position);
     }
 
     [Fact]
