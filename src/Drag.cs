@@ -46,8 +46,8 @@ public class Drag : MonoBehaviour
                 Vector3 temp3 = this.transform.position;
                 temp3.z = temp2;
                 this.transform.position = temp3;
-                ((Component)this).GetComponent<Rigidbody>().useGravity = false;
-                ((Component)this).GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
+                this.GetComponent<Rigidbody>().useGravity = false;
+                this.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
             }
         }
         if ((Input.GetMouseButtonDown(0) && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider.gameObject == this.gameObject))
@@ -56,14 +56,14 @@ public class Drag : MonoBehaviour
             Vector3 temp5 = this.transform.position;
             temp5.y = temp4;
             this.transform.position = temp5;
-            ((Component)this).GetComponent<Rigidbody>().velocity = new Vector3(((float)(0)), ((float)(0)), ((float)(0)));
+            this.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
             this.selected = true;
             this.GetComponent<Renderer>().material = this.selectMat;
         }
         if ((Input.GetMouseButtonUp(0) == true && this.selected == true))
         {
-            ((Component)this).GetComponent<Rigidbody>().useGravity = true;
-            ((Component)this).GetComponent<Rigidbody>().constraints = ((Component)this).GetComponent<Rigidbody>().constraints & ~RigidbodyConstraints.FreezePositionY;
+            this.GetComponent<Rigidbody>().useGravity = true;
+            this.GetComponent<Rigidbody>().constraints = this.GetComponent<Rigidbody>().constraints & ~RigidbodyConstraints.FreezePositionY;
             this.selected = false;
             this.GetComponent<Renderer>().material = this.originalMat;
         }
