@@ -38,24 +38,21 @@ public class Drag : MonoBehaviour
             this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(this.ray, out this.hit))
             {
-                float temp = this.hit.point.x;
-                Vector3 temp1 = this.transform.position;
-                temp1.x = temp;
-                this.transform.position = temp1;
-                float temp2 = this.hit.point.z;
-                Vector3 temp3 = this.transform.position;
-                temp3.z = temp2;
-                this.transform.position = temp3;
+                Vector3 movedX = this.transform.position;
+                movedX.x = this.hit.point.x;
+                this.transform.position = movedX;
+                Vector3 movedZ = this.transform.position;
+                movedZ.z = this.hit.point.z;
+                this.transform.position = movedZ;
                 this.GetComponent<Rigidbody>().useGravity = false;
                 this.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
             }
         }
         if ((Input.GetMouseButtonDown(0) && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider.gameObject == this.gameObject))
         {
-            float temp4 = this.transform.position.y + this.liftAmount;
-            Vector3 temp5 = this.transform.position;
-            temp5.y = temp4;
-            this.transform.position = temp5;
+            Vector3 lifted = this.transform.position;
+            lifted.y += this.liftAmount;
+            this.transform.position = lifted;
             this.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
             this.selected = true;
             this.GetComponent<Renderer>().material = this.selectMat;
