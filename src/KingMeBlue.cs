@@ -21,14 +21,14 @@ public class KingMeBlue : MonoBehaviour
         // the same values, so re-entry does nothing more.
         if (other.tag == "Selectable1")
         {
-            float temp = 0.75f;
-            Vector3 temp1 = this.transform.localScale;
-            temp1.x = temp;
-            this.transform.localScale = temp1;
-            float temp2 = 0.75f;
-            Vector3 temp3 = this.transform.localScale;
-            temp3.z = temp2;
-            this.transform.localScale = temp3;
+            float crownedWidth = 0.75f;
+            Vector3 widened = this.transform.localScale;
+            widened.x = crownedWidth;
+            this.transform.localScale = widened;
+            float crownedDepth = 0.75f;
+            Vector3 deepened = this.transform.localScale;
+            deepened.z = crownedDepth;
+            this.transform.localScale = deepened;
         }
     }
 
